@@ -546,6 +546,7 @@ namespace WinPosition
                 if (this.lvLayoutItems.SelectedItems[0].Index > 0)
                 {
                     ListViewItem lvItem = lvLayoutItems.SelectedItems[0].Clone() as ListViewItem;
+                    lvItem.Selected = false;
                     lvLayoutItems.Items.Insert(lvLayoutItems.SelectedItems[0].Index - 1, lvItem);
                     lvLayoutItems.SelectedItems[0].Remove();
                     lvItem.Selected = true;
@@ -562,6 +563,7 @@ namespace WinPosition
                 if (this.lvLayoutItems.SelectedItems[0].Index < this.lvLayoutItems.Items.Count - 1)
                 {
                     ListViewItem lvItem = lvLayoutItems.SelectedItems[0].Clone() as ListViewItem;
+                    lvItem.Selected = false;
                     lvLayoutItems.Items.Insert(lvLayoutItems.SelectedItems[0].Index + 2, lvItem);
                     lvLayoutItems.SelectedItems[0].Remove();
                     lvItem.Selected = true;
@@ -689,6 +691,8 @@ namespace WinPosition
             if (dialog.ShowDialog(this) == DialogResult.OK)
             {
                 LoadLayoutConfig(dialog.FileName);
+                SaveLayoutConfig(layoutconfigfile);
+                button_Click(gbButtons.Controls["bLayout" + currentButton], e);
             }
         }
 

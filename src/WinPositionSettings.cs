@@ -1,0 +1,7 @@
+namespace WinPosition
+{
+    public class WinPositionSettings
+    {
+        public bool HideAtStartup { get; set; }
+    }
+}
