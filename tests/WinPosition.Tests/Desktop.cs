@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace WinPosition.Tests
 {
     /// <summary>
-    /// What the user does on the X display: keys through XTest, and waiting for the program to handle them.
+    /// What the user and the desktop do: keys through XTest, a window manager's minimise, answers to dialogs.
     /// </summary>
     static class Desktop
     {
@@ -50,7 +50,7 @@ namespace WinPosition.Tests
 
         public static void Pump()
         {
-            DateTime end = DateTime.Now.AddMilliseconds(300);
+            DateTime end = DateTime.Now.AddMilliseconds(500);
             while (DateTime.Now < end)
             {
                 Application.DoEvents();
