@@ -545,10 +545,10 @@ namespace WinPosition
             {
                 if (this.lvLayoutItems.SelectedItems[0].Index > 0)
                 {
-                    ListViewItem lvItem = lvLayoutItems.SelectedItems[0].Clone() as ListViewItem;
-                    lvItem.Selected = false;
-                    lvLayoutItems.Items.Insert(lvLayoutItems.SelectedItems[0].Index - 1, lvItem);
-                    lvLayoutItems.SelectedItems[0].Remove();
+                    ListViewItem lvItem = lvLayoutItems.SelectedItems[0];
+                    int index = lvItem.Index - 1;
+                    lvItem.Remove();
+                    lvLayoutItems.Items.Insert(index, lvItem);
                     lvItem.Selected = true;
                     bSaveLayout.Enabled = true;
                 }
@@ -562,10 +562,10 @@ namespace WinPosition
             {
                 if (this.lvLayoutItems.SelectedItems[0].Index < this.lvLayoutItems.Items.Count - 1)
                 {
-                    ListViewItem lvItem = lvLayoutItems.SelectedItems[0].Clone() as ListViewItem;
-                    lvItem.Selected = false;
-                    lvLayoutItems.Items.Insert(lvLayoutItems.SelectedItems[0].Index + 2, lvItem);
-                    lvLayoutItems.SelectedItems[0].Remove();
+                    ListViewItem lvItem = lvLayoutItems.SelectedItems[0];
+                    int index = lvItem.Index + 1;
+                    lvItem.Remove();
+                    lvLayoutItems.Items.Insert(index, lvItem);
                     lvItem.Selected = true;
                     bSaveLayout.Enabled = true;
                 }

@@ -96,6 +96,7 @@ namespace WinPosition.Tests
             Click(form, "bMoveLayoutItemUp");
             Assert.Equal(new[] { "25 50 50 50", "0 50 100 50", "33.33 50 33.33 50" }, Rows(form));
             Assert.Equal(0, list.SelectedItems[0].Index);
+            Assert.Equal(list.Items[0].Bounds.Top, list.Items[0].SubItems[1].Bounds.Top);
 
             Click(form, "bMoveLayoutItemDown");
             Click(form, "bMoveLayoutItemDown");
