@@ -88,7 +88,7 @@ namespace WinPosition.Tests
         public void PauseHotkeysStopsThemUntilUnchecked()
         {
             ClickMenu(form, "pauseHotkeysToolStripMenuItem");
-            Assert.True(((ToolStripMenuItem)Get<ContextMenuStrip>(form, "contextMenuStrip1").Items["pauseHotkeysToolStripMenuItem"]).Checked);
+            Assert.True(Get<ToolStripMenuItem>(form, "pauseHotkeysToolStripMenuItem").Checked);
             Assert.Equal("WinPosition (paused)", Get<NotifyIcon>(form, "notifyIcon1").Text);
 
             Desktop.PressHotkey(form, "KP_7");

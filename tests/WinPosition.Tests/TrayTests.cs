@@ -57,7 +57,7 @@ namespace WinPosition.Tests
             using (RegistryKey key = Registry.CurrentUser.OpenSubKey(run))
                 Assert.Equal(Application.ExecutablePath, key.GetValue("WinPosition"));
             LayoutForm next = Start();
-            ToolStripMenuItem item = (ToolStripMenuItem)Get<ContextMenuStrip>(next, "contextMenuStrip1").Items["runAtStartupToolStripMenuItem"];
+            ToolStripMenuItem item = Get<ToolStripMenuItem>(next, "runAtStartupToolStripMenuItem");
             Assert.True(item.Checked);
 
             ClickMenu(next, "runAtStartupToolStripMenuItem");
