@@ -237,7 +237,7 @@ namespace WinPosition
                     break;
                 }
             }
-            if (selectedLayout == null)
+            if (selectedLayout == null || selectedLayout.Items.Count == 0)
                 return;
 
             if (!currentItem[button].ContainsKey(foregroundWindow))
@@ -618,9 +618,9 @@ namespace WinPosition
                 if (sd.ShowDialog() == DialogResult.OK)
                 {
                     SaveSettings();
-                    sd.Close();
-                    sd.Dispose();
                 }
+                sd.Close();
+                sd.Dispose();
 
             }
             else

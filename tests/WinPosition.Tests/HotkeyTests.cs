@@ -49,6 +49,15 @@ namespace WinPosition.Tests
             Desktop.PressHotkey(form, "KP_7");
 
             Assert.Equal(Expected(0, 0, 50, 50), Window());
+
+            // With its one position deleted and saved, NumPad 7 leaves the window where it is.
+            Click(form, "bLayout7");
+            Get<ListView>(form, "lvLayoutItems").Items[0].Selected = true;
+            Click(form, "bDeleteLayoutItem");
+            Click(form, "bSaveLayout");
+            SetWindowPos(window, 0, 100, 100, 800, 600, 0);
+            Desktop.PressHotkey(form, "KP_7");
+            Assert.Equal(new Rectangle(100, 100, 900, 700), Window());
         }
 
         [Fact]

@@ -84,13 +84,16 @@ namespace WinPosition.Tests
         {
             LayoutForm form = Start();
             Assert.Contains("<HideAtStartup>false</HideAtStartup>", File.ReadAllText(ConfigFile("settings.xml")));
+            MethodInfo showSettings = typeof(LayoutForm).GetMethod("ShowSettings", BindingFlags.NonPublic | BindingFlags.Instance);
+            Desktop.WhenShown("Application Settings", dialog => Desktop.Click(dialog, "Cancel"));
+            showSettings.Invoke(form, null);
 
             Desktop.WhenShown("Application Settings", dialog =>
             {
                 ((CheckBox)dialog.Controls["cbHideAtStartup"]).Checked = true;
                 Desktop.Click(dialog, "OK");
             });
-            typeof(LayoutForm).GetMethod("ShowSettings", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+            showSettings.Invoke(form, null);
             Assert.Contains("<HideAtStartup>true</HideAtStartup>", File.ReadAllText(ConfigFile("settings.xml")));
 
             LayoutForm next = Start();
