@@ -282,7 +282,7 @@ namespace WinPosition
             m_Events = null;
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void LayoutForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (!allowedToExit)
             {
@@ -411,7 +411,7 @@ namespace WinPosition
             }
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void LayoutForm_Load(object sender, EventArgs e)
         {
             button_Click(bLayout1, e);
             if(Settings.HideAtStartup)
@@ -591,12 +591,12 @@ namespace WinPosition
             }
         }
 
-        private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+        private void LayoutForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             Unsubscribe();
         }
 
-        private void Form1_Resize(object sender, EventArgs e)
+        private void LayoutForm_Resize(object sender, EventArgs e)
         {
             if (this.WindowState == FormWindowState.Minimized)
             {

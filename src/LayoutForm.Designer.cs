@@ -531,10 +531,10 @@ namespace WinPosition
             this.Name = "LayoutForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "WinPosition Layout Configuration";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form1_FormClosed);
-            this.Load += new System.EventHandler(this.Form1_Load);
-            this.Resize += new System.EventHandler(this.Form1_Resize);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.LayoutForm_FormClosing);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.LayoutForm_FormClosed);
+            this.Load += new System.EventHandler(this.LayoutForm_Load);
+            this.Resize += new System.EventHandler(this.LayoutForm_Resize);
             this.gbButtons.ResumeLayout(false);
             this.gbButtons.PerformLayout();
             this.gbLayout.ResumeLayout(false);
