@@ -489,13 +489,13 @@ namespace WinPosition
                 bSaveLayout.Enabled = true;
             }
         }
-        int xx, yy;
+        int mouseDownX, mouseDownY;
         private void previewWindow1_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
-                xx = e.X;
-                yy = e.Y;
+                mouseDownX = e.X;
+                mouseDownY = e.Y;
             }
         }
 
@@ -504,7 +504,7 @@ namespace WinPosition
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
 
-                previewWindow1.Left = previewWindow1.Left - (xx - e.X);
+                previewWindow1.Left = previewWindow1.Left - (mouseDownX - e.X);
                 if (previewWindow1.Left < 0)
                 {
                     previewWindow1.Left = 0;
@@ -514,7 +514,7 @@ namespace WinPosition
                     previewWindow1.Left = pPreview.ClientRectangle.Width - previewWindow1.Width;
                 }
 
-                previewWindow1.Top = previewWindow1.Top - (yy - e.Y);
+                previewWindow1.Top = previewWindow1.Top - (mouseDownY - e.Y);
                 if (previewWindow1.Top < 0)
                 {
                     previewWindow1.Top = 0;
