@@ -219,8 +219,8 @@ namespace WinPosition
             int curwidth = r.Right - r.Left;
             int curheight = r.Bottom - r.Top;
 
-            int newwidth = (int)(((decimal)curwidth) * multiplier);
-            int newheight = (int)(((decimal)curheight) * multiplier);
+            int newwidth = (int)(curwidth * multiplier);
+            int newheight = (int)(curheight * multiplier);
 
             SetWindowPos(foregroundWindow, 0, r.Left, r.Top, newwidth, newheight, SWP_NOZORDER | SWP_SHOWWINDOW);
         }
@@ -258,10 +258,10 @@ namespace WinPosition
         {
             Screen screen = Screen.FromHandle(wnd);
 
-            decimal newLeft = ((decimal)screen.WorkingArea.Width) * (left / 100) + screen.WorkingArea.X;
-            decimal newTop = ((decimal)screen.WorkingArea.Height) * (top / 100) + screen.WorkingArea.Y;
-            decimal newWidth = ((decimal)screen.WorkingArea.Width) * (width / 100);
-            decimal newHeight = ((decimal)screen.WorkingArea.Height) * (height / 100);
+            decimal newLeft = screen.WorkingArea.Width * (left / 100) + screen.WorkingArea.X;
+            decimal newTop = screen.WorkingArea.Height * (top / 100) + screen.WorkingArea.Y;
+            decimal newWidth = screen.WorkingArea.Width * (width / 100);
+            decimal newHeight = screen.WorkingArea.Height * (height / 100);
 
             SetWindowPos(wnd, 0, (int)newLeft, (int)newTop, (int)newWidth, (int)newHeight, SWP_NOZORDER | SWP_SHOWWINDOW);
         }
@@ -400,10 +400,10 @@ namespace WinPosition
                 decimal height = Convert.ToDecimal(lvLayoutItems.SelectedItems[0].SubItems[4].Text);
                 height/= 100;
 
-                previewWindow1.Left = (int)(left * (decimal)pPreview.ClientRectangle.Width);
-                previewWindow1.Top = (int)(top * (decimal)pPreview.ClientRectangle.Height);
-                previewWindow1.Width = (int)(width * (decimal)pPreview.ClientRectangle.Width);
-                previewWindow1.Height = (int)(height * (decimal)pPreview.ClientRectangle.Height);
+                previewWindow1.Left = (int)(left * pPreview.ClientRectangle.Width);
+                previewWindow1.Top = (int)(top * pPreview.ClientRectangle.Height);
+                previewWindow1.Width = (int)(width * pPreview.ClientRectangle.Width);
+                previewWindow1.Height = (int)(height * pPreview.ClientRectangle.Height);
 
                 previewWindow1.Invalidate();
 
