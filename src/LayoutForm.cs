@@ -379,15 +379,14 @@ namespace WinPosition
         private void lvLayoutItems_SelectedIndexChanged(object sender, EventArgs e)
         {
             bool enable = (lvLayoutItems.SelectedItems.Count > 0);
-            bool enablepreview = (lvLayoutItems.SelectedItems.Count > 0);
             
             bDeleteLayoutItem.Enabled = enable;
             bMoveLayoutItemDown.Enabled = enable;
             bMoveLayoutItemUp.Enabled = enable;
             bEditLayoutItem.Enabled = enable;
-            previewWindow1.Visible = enablepreview;
+            previewWindow1.Visible = enable;
 
-            if(enablepreview)
+            if(enable)
             {
                 donttrigger = true;
 
