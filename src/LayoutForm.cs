@@ -19,7 +19,7 @@ namespace WinPosition
         WinPositionSettings Settings;
 
         /**
-         * HotKeys Variales
+         * HotKeys Variables
          */
         IKeyboardMouseEvents m_Events;
         string layoutconfigfile;
